@@ -12,7 +12,6 @@ public static class Example
             Make("Player", 0, 0, new Rigidbody(), new Collider(), new Player { moveL = KeyCode.A, moveR = KeyCode.D });
             Make("Camera", 0, -5, new Rigidbody(), new Cam());
             Make("Coin", 1, 3, new Collider { isTrigger = true }, new Coin());
-            Make("Coin", -1, 6, new Collider { isTrigger = true }, new Coin());
             Make("Lethal", 0, 9, new Collider());
             for (int x = -3; x <= 2; x++)
                 Make("End", x, 12, new Collider { isTrigger = true });

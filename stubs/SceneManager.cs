@@ -8,8 +8,7 @@ public static class SceneManager
 {
     public static Action<string> loader;
     public static List<GameObject> objects = new();
-    static Dictionary<IEnumerator, float> waiting = new();
-    static float time;
+    static List<IEnumerator> waiting = new();
     static string next;
 
     public static void LoadScene(string name) => next = name;
@@ -17,16 +16,16 @@ public static class SceneManager
     public static void Frame(float deltaTime, KeyCode key)
     {
         Time.deltaTime = deltaTime;
-        time += deltaTime;
         Input.key = key;
+        var due = waiting.ToList();
         objects.ToList().ForEach(o => Send(o, "Update"));
-        waiting.Keys.Where(r => waiting[r] <= time).ToList().ForEach(Resume);
+        due.ForEach(Resume);
         foreach (var body in objects.Where(o => o.GetComponent<Rigidbody>() != null).ToList())
         {
             var (p, v) = (body.transform.position, body.GetComponent<Rigidbody>().velocity);
             p = body.transform.position = new(p.x + v.x * deltaTime, p.y + v.y * deltaTime, p.z + v.z * deltaTime);
             var touched = objects.Where(o => o != body && Math.Abs(o.transform.position.x - p.x) < 1 && Math.Abs(o.transform.position.z - p.z) < 1);
-            foreach (var other in touched.Select(o => o.GetComponent<Collider>()).Where(c => c != null && body.GetComponent<Collider>() != null).ToList())
+            foreach (var other in touched.Select(o => o.GetComponent<Collider>()).Where(c => c != null).ToList())
                 Send(body, other.isTrigger ? "OnTriggerEnter" : "OnCollisionEnter", other.isTrigger ? other : new Collision(other.gameObject));
         }
         if (next != null)
@@ -41,7 +40,7 @@ public static class SceneManager
     {
         waiting.Remove(routine);
         if (routine.MoveNext())
-            waiting[routine] = time + ((WaitForSeconds)routine.Current).seconds;
+            waiting.Add(routine);
     }
 
     static void Send(GameObject o, string message, params object[] args)

@@ -8,8 +8,6 @@ public enum KeyCode { Space = 32, A = 97, D = 100 }
 
 public record struct Vector3(float x, float y, float z);
 
-public record WaitForSeconds(float seconds);
-
 public record Collision(GameObject gameObject);
 
 public static class Time

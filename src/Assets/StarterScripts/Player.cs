@@ -19,7 +19,7 @@ public class Player : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        GetComponent<Rigidbody>().velocity = new Vector3(HorizVel,0,6);
+        GetComponent<Rigidbody>().velocity = new Vector3(HorizVel * 0.02f / Time.deltaTime,0,6);
 
         if (Input.GetKeyDown(moveL) && LaneNum > 0)
         {
@@ -38,7 +38,7 @@ public class Player : MonoBehaviour
 
     IEnumerator StopSlide()
     {
-        yield return new WaitForSeconds(0.01f);
+        yield return null;
         HorizVel = 0;
     }
 

@@ -17,6 +17,8 @@ public class Restart : MonoBehaviour
         {
             GameMaster.LvlCompStatus = "";
             GameMaster.zVelAdj = 1;
+            GameMaster.CoinTotal = 0;
+            GameMaster.TimeTotal = 0;
             SceneManager.LoadScene("Level1");
         }
     }
